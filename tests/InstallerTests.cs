@@ -80,6 +80,8 @@ namespace Tests
             Assert.Equal(Channel, record.channel);
             Assert.False(string.IsNullOrEmpty(record.ip));
             Assert.Equal(13, record.endTime.ToString().Length);
+            Assert.Equal(13, record.startTime.ToString().Length);
+            Assert.True(record.startTime <= record.endTime);
             return record;
         }
 
@@ -110,10 +112,7 @@ namespace Tests
             File.WriteAllText(Path.Combine(dir, "channel.dll"), Channel);
             Report(dir, port, UninstallSteps, out string body);
 
-            Model.pluginstatistics record = Record(body);
-            Assert.Equal("UnInstall", record.operation);
-            Assert.Equal(13, record.startTime.ToString().Length);
-            Assert.True(record.startTime <= record.endTime);
+            Assert.Equal("UnInstall", Record(body).operation);
             Assert.False(File.Exists(Path.Combine(dir, "channel.dll")));
         }
 

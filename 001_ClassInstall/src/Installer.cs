@@ -17,6 +17,7 @@ namespace ClassInstall
         protected override void OnBeforeInstall(System.Collections.IDictionary savedState)
         {
             base.OnBeforeInstall(savedState);
+            Model.startTime.appstartTime = Comon.TimeStamp.GetTimeStamp(13);
         }
 
         public override void Install(System.Collections.IDictionary stateSaver)
