@@ -148,6 +148,8 @@ namespace ClassInstall
                 {
                     result += line + "\r\n";
                 }
+                sr.Close();
+                myResp.Close();
                 #endregion
             }
             catch

@@ -15,7 +15,7 @@ namespace Model
 
         public int CompareTo(object obj)
         {
-            return CompareTo(obj);
+            return string.CompareOrdinal(result, (obj as getMessage)?.result);
         }
     }
 }
