@@ -28,18 +28,18 @@ namespace ClassInstall
         protected override void OnAfterInstall(System.Collections.IDictionary savedState)
         {
             base.OnAfterInstall(savedState);
-            string chanel = Context.Parameters["channel"];
+            string channel = Context.Parameters["channel"];
             string dir = Context.Parameters["dir"];
 
             // The report goes out before channel.dll is written, so it does not depend on that
             // file.
-            putServer(chanel, "Install", dir);
+            putServer(channel, "Install", dir);
             //保存渠道号
-            string versionurl = dir + "\\channel.dll";
+            string channelFile = dir + "\\channel.dll";
 
             // CreateText replaces any existing channel.dll.
-            System.IO.StreamWriter write = System.IO.File.CreateText(versionurl);
-            write.Write(chanel);
+            System.IO.StreamWriter write = System.IO.File.CreateText(channelFile);
+            write.Write(channel);
             write.Close();
         }
 
@@ -57,15 +57,15 @@ namespace ClassInstall
         protected override void OnBeforeUninstall(System.Collections.IDictionary savedState)
         {
             base.OnBeforeUninstall(savedState);
-            string chanel = Context.Parameters["channel"];
+            string channel = Context.Parameters["channel"];
             string dir = Context.Parameters["dir"];
             // The channel comes from the uninstall parameters, not from channel.dll, and the
             // report is sent before the file is removed.
-            putServer(chanel, "UnInstall", dir);
-            string versionurl = dir + "\\channel.dll";
-            if (System.IO.File.Exists(versionurl))
+            putServer(channel, "UnInstall", dir);
+            string channelFile = dir + "\\channel.dll";
+            if (System.IO.File.Exists(channelFile))
             {
-                System.IO.File.Delete(versionurl);
+                System.IO.File.Delete(channelFile);
             }
         }
         /// <summary>
@@ -84,30 +84,29 @@ namespace ClassInstall
                 //构造Model
                 Model.PutModel model = new Model.PutModel();
                 string reqCode = "model";
-                string regTime = DateTime.Now.ToString("yyyyMMddHHmmss");
+                string reqTime = DateTime.Now.ToString("yyyyMMddHHmmss");
 
                 string signkey = Comon.Config.key;//签名密钥
 
                 //构造md5签名
-                string md5 = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(signkey + regTime, "MD5").ToLower();
-                string reqPwd = regTime;
+                string md5 = System.Web.Security.FormsAuthentication.HashPasswordForStoringInConfigFile(signkey + reqTime, "MD5").ToLower();
                 string serviceCode = "SP001";//服务编码 
                 string mToken = "";
                 model.reqCode = reqCode;
                 model.reqPwd = md5;
                 // reqTime carries the same yyyyMMddHHmmss string that was hashed after the key, so
-                // the receiver can rebuild the signature; both must come from the one regTime
+                // the receiver can rebuild the signature; both must come from the one reqTime
                 // value.
-                model.reqTime = reqPwd;
+                model.reqTime = reqTime;
                 model.serviceCode = serviceCode;
                 model.mToken = mToken;
 
                 //获取插件参数
-                string curDirectory = dir + "\\Config.dll";
+                string configFile = dir + "\\Config.dll";
                 // getConfig takes no path argument, so the static path is set first.
-                Comon.AppConfig.path = curDirectory;
-                Model.Appconfig cofig = Comon.AppConfig.getConfig();
-                Comon.Config.interfaceURL = cofig.interFaceurl;
+                Comon.AppConfig.path = configFile;
+                Model.Appconfig config = Comon.AppConfig.getConfig();
+                Comon.Config.interfaceURL = config.interFaceurl;
                 //创建
                 String url = Comon.Config.pluginstatistics;
                 System.Net.HttpWebRequest objReq = Comon.WebRequestCreate.CreateObj(model, url, "POST");
